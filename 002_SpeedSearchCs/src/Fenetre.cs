@@ -1003,3 +1003,15 @@ namespace Speed_Search_Cs
 		}
 	}
 }
+namespace Speed_Search_Cs
+{
+	// PLACEHOLDER (compile only): replaced by the real main window.
+	public class Form1 : System.Windows.Forms.Form
+	{
+		[System.Runtime.InteropServices.DllImport("user32.dll")]
+		public static extern int SendMessage(System.IntPtr hWnd, int msg, int wParam, int lParam);
+		public static void AjouteTexteCombo(System.Windows.Forms.ComboBox cb) { }
+		[System.STAThread]
+		static void Main() { System.Windows.Forms.Application.Run(new Form1()); }
+	}
+}

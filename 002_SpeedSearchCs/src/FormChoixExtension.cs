@@ -6,7 +6,6 @@ namespace Speed_Search_Cs
 	using System.Windows.Forms;
 	using System.IO;
 
-   using DesignButtonLib;
    
    /// <summary>
    /// Lets the user tick extensions; after OK, Chaine holds the ticked ones joined by " ; ".

@@ -52,8 +52,8 @@ namespace Speed_Search_Cs
 		public static string ExecRep()
 		{
 			string str = Application.ExecutablePath;
-			// Returns the executable's folder without the trailing backslash.
-			return str.Substring(0,str.LastIndexOf('\\'));
+			// Returns the executable's folder without the trailing separator.
+			return str.Substring(0,str.LastIndexOf(Path.DirectorySeparatorChar));
 		}
 
 		public static string CreeRepertoire(string Rep)
