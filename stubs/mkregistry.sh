@@ -7,7 +7,8 @@ types=${MIME_TYPES:-/etc/mime.types}
 [ -r "$types" ] || { echo "mkregistry.sh: $types missing (Debian package media-types)" >&2; exit 1; }
 rm -rf "$out/ClassesRoot"
 mkdir -p "$out/ClassesRoot"
-sed -e 's/#.*//' "$types" | while read -r type exts; do
+# Registry keys ignore case: ".AMR" and ".amr" make one key.
+sed -e 's/#.*//' "$types" | tr 'A-Z' 'a-z' | while read -r type exts; do
 	for e in $exts; do
 		mkdir -p "$out/ClassesRoot/.$e"
 	done
