@@ -185,6 +185,7 @@ namespace Speed_Search_Cs
       // Starting a URL as the file name lets the shell open it in the default browser. Any failure
       // to start lands in the catch and shows an error box instead of throwing.
       P.StartInfo.FileName = "http://www.shop.example/commander.php";
+      MenuFichier.OuvreAvecBureau(P.StartInfo);
       try
       {
         P.Start();

@@ -35,6 +35,7 @@ namespace Speed_Search_Cs
 		{
 			Process Proc = new Process();
 			Proc.StartInfo.FileName = NomFich;
+			OuvreAvecBureau(Proc.StartInfo);
 			try
 			{
 				Proc.Start();
@@ -51,6 +52,19 @@ namespace Speed_Search_Cs
 			catch
 			{
 				MessageBox.Show(Translations.GetText(Translations.IMPOSSIBLEOUVRIRFICHIER),Translations.GetText(Translations.ERREUR),MessageBoxButtons.OK,MessageBoxIcon.Error);
+			}
+		}
+
+		/// <summary>
+		/// Mono on Unix no longer hands a document or an address to the desktop's opener itself (it
+		/// tries to run it), so the opener is named there.
+		/// </summary>
+		public static void OuvreAvecBureau(ProcessStartInfo Info)
+		{
+			if(Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				Info.Arguments = "\"" + Info.FileName.Replace('\\','/') + "\"";
+				Info.FileName = "xdg-open";
 			}
 		}
 
