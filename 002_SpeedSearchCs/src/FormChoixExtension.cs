@@ -327,7 +327,8 @@ namespace Speed_Search_Cs
             if(MessageBox.Show(Translations.GetText(Translations.SUPPRIMEREXTNONCOCHEES), 
                Translations.GetText(Translations.SUPPREXTNONUTILISEES), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                foreach (ListViewItem lvi in listView1.Items)
+                // A copy is walked: removing from the list being walked skips items under Mono.
+                foreach (ListViewItem lvi in new System.Collections.ArrayList(listView1.Items))
                 {
                     if (lvi.Checked == false)
                     {
@@ -403,6 +404,10 @@ namespace Speed_Search_Cs
 
         private void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            // Mono also raises this when the chosen preset is removed from the combo: no file then.
+            if(comboBox1.SelectedIndex==-1)
+                return;
+
             // vider la listview
             listView1.Items.Clear();
 
@@ -450,7 +455,7 @@ namespace Speed_Search_Cs
         {
             if(listView1.SelectedItems.Count!=0)
             {
-                foreach (ListViewItem lvi in listView1.SelectedItems)
+                foreach (ListViewItem lvi in new System.Collections.ArrayList(listView1.SelectedItems))
                 {
                     listView1.Items.Remove(lvi);
                 }
@@ -480,13 +485,13 @@ namespace Speed_Search_Cs
             if(e.KeyCode==Keys.Delete && comboBox1.SelectedIndex != -1)
             {
                 if(MessageBox.Show(Translations.GetText(Translations.EFFACERSAUVEGARDECONFIG)+
-                    " \"" + comboBox1.SelectedText + "\"",
+                    " \"" + comboBox1.Text + "\"",
                     Translations.GetText(Translations.CONFIRMATION), MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     try
                     {
-                        File.Delete(ConfigRep+comboBox1.SelectedText+".dat");
+                        File.Delete(ConfigRep+comboBox1.Text+".dat");
                     }
                     catch
                     {
