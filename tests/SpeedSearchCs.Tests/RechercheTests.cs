@@ -85,5 +85,18 @@ namespace Speed_Search_Cs.Tests
 			Assert.Equal("2", o.Liste.Items[0].SubItems[1].Text);
 			Assert.Equal(new[] { "grand.txt" }, Noms(o.Liste));
 		}
+
+		[Fact]
+		public void ConfirmationModif_ImageEtMessage()
+		{
+			FormConfirmModif f = new FormConfirmModif("/tmp/a.txt", 3);
+			f.Show();
+
+			Label texte = f.Controls.OfType<Label>().Single();
+			Assert.StartsWith("3 " + Translations.GetText(Translations.OCCURENCESTROUVEES), texte.Text);
+			Assert.Contains("\n/tmp/a.txt\n\n", texte.Text);
+			Assert.Equal(32, f.Controls.OfType<PictureBox>().Single().Image.Width);
+			f.Close();
+		}
 	}
 }
