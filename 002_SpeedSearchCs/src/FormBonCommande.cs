@@ -403,7 +403,6 @@ namespace Speed_Search_Cs
 			// 
 			// butImprimer
 			// 
-			butImprimer.DialogResult = System.Windows.Forms.DialogResult.OK;
 			butImprimer.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			butImprimer.Location = new System.Drawing.Point(256, 496);
 			butImprimer.Name = "butImprimer";
@@ -594,9 +593,8 @@ namespace Speed_Search_Cs
 										message="";
 			if(message!="")
 			{
-				// The Print button carries DialogResult.OK, so clicking it would close the dialog.
-				// Resetting the result to None keeps the form open so the buyer can fill in the
-				// missing field.
+				// The result stays None: the form stays open so the buyer can fill in the missing
+				// field. (A button's own DialogResult would close the form at once under Mono.)
 				this.DialogResult=DialogResult.None;
 				MessageBox.Show(message,Translations.GetText(Translations.IMPOSSIBLECONTINUER),MessageBoxButtons.OK,MessageBoxIcon.Warning);
 			}
@@ -608,6 +606,7 @@ namespace Speed_Search_Cs
 				// Print runs synchronously and raises PrintPage. HasMorePages is never set, so the
 				// order is always one page.
 				printDocument1.Print();
+				this.DialogResult=DialogResult.OK;
 			}
 		}
 
