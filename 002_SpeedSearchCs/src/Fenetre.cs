@@ -2248,6 +2248,25 @@ namespace Speed_Search_Cs
 			return false;
 		}
 
+		/// <summary>
+		/// Renomme le fichier de la ligne editee ; l'edition est annulee quand le renommage echoue
+		/// (MenuFichier.RenommerFichier signale l'echec par une exception).
+		/// </summary>
+		private static void RenommeItem(LabelEditEventArgs e, Func<int, string, bool> RenameSelected)
+		{
+			if(e.Label != null)
+			{
+				try
+				{
+					e.CancelEdit = !RenameSelected(e.Item, e.Label);
+				}
+				catch
+				{
+					e.CancelEdit = true;
+				}
+			}
+		}
+
 		private void ChoisitDossier(ComboBox cb)
 		{
 			if(folderBrowserDialog1.ShowDialog() == DialogResult.OK)
@@ -2346,17 +2365,7 @@ namespace Speed_Search_Cs
 
 		private void listViewRF_AfterLabelEdit(object sender, System.Windows.Forms.LabelEditEventArgs e)
 		{
-			if(e.Label != null)
-			{
-				try
-				{
-					e.CancelEdit = !rechFichier.RenameSelected(e.Item, e.Label);
-				}
-				catch
-				{
-					e.CancelEdit = true;
-				}
-			}
+			RenommeItem(e, rechFichier.RenameSelected);
 		}
 
 		private void menuOuvrirRF_Click(object sender, System.EventArgs e)
@@ -2436,17 +2445,7 @@ namespace Speed_Search_Cs
 
 		private void listViewRDF_AfterLabelEdit(object sender, System.Windows.Forms.LabelEditEventArgs e)
 		{
-			if(e.Label != null)
-			{
-				try
-				{
-					e.CancelEdit = !rechDansFichier.RenameSelected(e.Item, e.Label);
-				}
-				catch
-				{
-					e.CancelEdit = true;
-				}
-			}
+			RenommeItem(e, rechDansFichier.RenameSelected);
 		}
 
 		private void menuOuvrirRDF_Click(object sender, System.EventArgs e)
@@ -2516,17 +2515,7 @@ namespace Speed_Search_Cs
 
 		private void listViewCD_AfterLabelEdit(object sender, System.Windows.Forms.LabelEditEventArgs e)
 		{
-			if(e.Label != null)
-			{
-				try
-				{
-					e.CancelEdit = !compareDossier.RenameSelected(e.Item, e.Label);
-				}
-				catch
-				{
-					e.CancelEdit = true;
-				}
-			}
+			RenommeItem(e, compareDossier.RenameSelected);
 		}
 
 		private void contextMenuCD_Popup(object sender, System.EventArgs e)
