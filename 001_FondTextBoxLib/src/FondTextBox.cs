@@ -119,8 +119,10 @@ namespace FondTextBoxLib
 			// EM_GETSCROLLPOS returns the scroll position in pixels, not in lines.
 			SendMessage (Handle,EM_GETSCROLLPOS,0 ,ref pt);
 			gr.DrawRectangle(System.Drawing.Pens.White,0,0,this.ClientRectangle.Width -1,this.ClientRectangle.Height);
-			// This assumes every line is the font height plus one pixel tall.
-			int Lignehaut = Font.Height + 1;
+			// The line pitch is read from where the box draws its first two lines; with fewer than
+			// two lines, the font height plus one pixel, as Windows' RichEdit draws them.
+			int debut2 = GetFirstCharIndexFromLine (1);
+			int Lignehaut = debut2 > 0 ? GetPositionFromCharIndex (debut2).Y - GetPositionFromCharIndex (0).Y : Font.Height + 1;
 			// For example, with Lignehaut 14 and pt.Y 30: the first visible line index is 2, and 2
 			// pixels of it are scrolled out of view.
 			int nbrpasplein = pt.Y / Lignehaut;

@@ -213,7 +213,6 @@ namespace Speed_Search_Cs {
 		// 
 		// OKBut
 		// 
-		this.OKBut.DialogResult = System.Windows.Forms.DialogResult.OK;
 		this.OKBut.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.OKBut.Location = new System.Drawing.Point(275, 384);
 		this.OKBut.Name = "OKBut";
@@ -294,26 +293,25 @@ namespace Speed_Search_Cs {
     }
 
     /// <summary>
-    /// OKBut carries DialogResult.OK, so the dialog closes unless this handler sets None.
+    /// OKBut carries no DialogResult (under Mono a button's own result closes the form at once):
+    /// this handler sets OK once the entry is valid.
     /// </summary>
     private void OKBut_Click(object sender, System.EventArgs e) {
       if (ChBoxExtension.Checked==false) Opt.ListExtension.Clear();
       else 
         if (!Opt.InitListExtension(ComBoxExtension.Text)) { // si ListExtension invalide
-          // Keeps the dialog open so the filter can be corrected, and the check below then skips
-          // GetOnglet.
-          this.DialogResult=DialogResult.None;
+          // The dialog stays open so the filter can be corrected, and GetOnglet is skipped.
           MessageBox.Show(Translations.GetText(Translations.FORMATLISTEEXTINCORRECT),Translations.GetText(Translations.IMPOSSIBLECONTINUER),MessageBoxButtons.OK,MessageBoxIcon.Warning);
           ComBoxExtension.Focus();
+          return;
         }
         else {
           // On success the box shows Opt.ChExtension before AjouteTexteCombo receives it.
           ComBoxExtension.Text=Opt.ChExtension;
         }           
-      if (this.DialogResult==DialogResult.OK) {
-        Form1.AjouteTexteCombo(ComBoxExtension);
-        GetOnglet();
-      }
+      Form1.AjouteTexteCombo(ComBoxExtension);
+      GetOnglet();
+      this.DialogResult=DialogResult.OK;
     }
 
     private void DefautBut_Click(object sender, System.EventArgs e) {

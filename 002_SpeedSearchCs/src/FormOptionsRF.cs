@@ -294,7 +294,6 @@ namespace Speed_Search_Cs
 			// 
 			// OKBut
 			// 
-			this.OKBut.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.OKBut.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.OKBut.Location = new System.Drawing.Point(275, 384);
 			this.OKBut.Name = "OKBut";
@@ -428,13 +427,12 @@ namespace Speed_Search_Cs
 		{
 			// Opt.ListExtension is cleared or rebuilt here, before the date check. It keeps that
 			// change even when the dialog then stays open.
+			bool valide = true;
 			if (! ChBoxExtension.Checked)
 				Opt.ListExtension.Clear();
 			else if (! Opt.InitListExtension(ComBoxExtension.Text)) {
-				// OKBut carries DialogResult.OK, so the form would close after this handler;
-				// setting None keeps it open. Both checks still run, so two warnings can appear in
-				// a row.
-				this.DialogResult = DialogResult.None;
+				// The dialog stays open. Both checks still run, so two warnings can appear in a row.
+				valide = false;
 				MessageBox.Show(Translations.GetText(Translations.FORMATLISTEEXTINCORRECT), 
 					Translations.GetText(Translations.IMPOSSIBLECONTINUER), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				ComBoxExtension.Focus();
@@ -445,17 +443,18 @@ namespace Speed_Search_Cs
 				// Equal dates pass; only a first date later than the second is refused.
 				if ( DateTime.Compare(PickerDate1.Value.ToLocalTime(), 
 													PickerDate2.Value.ToLocalTime()) > 0) {
-					this.DialogResult = DialogResult.None;
+					valide = false;
 					MessageBox.Show(Translations.GetText(Translations.DATE1INFERIEURDATE2), 
 						Translations.GetText(Translations.IMPOSSIBLECONTINUER), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					PickerDate1.Focus();
 				}
 			}
-			// This is reached as OK only when neither check reset DialogResult, so Opt is written
-			// back only for valid input.
-			if (this.DialogResult == DialogResult.OK) {
+			// Opt is written back, and the dialog closed with OK, only for valid input. (OKBut
+			// carries no DialogResult: under Mono a button's own result closes the form at once.)
+			if (valide) {
 				Form1.AjouteTexteCombo(ComBoxExtension);
 				GetOnglet();
+				this.DialogResult = DialogResult.OK;
 			}
 			return;
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -103,6 +104,25 @@ namespace Speed_Search_Cs.Tests
 			cf.Opt.Recherche[1] = true;
 			cf.Demarrer(Path.Combine(rep, "1.txt"), Path.Combine(rep, "2.txt"));
 			Assert.Equal(new[] { 0, 1, 1, 0, 2 }, v.Volet1.StatutLigne.Cast<int>());
+
+			// Scrolled down a long file, the band is painted where the box draws the changed line.
+			string[] l = Enumerable.Range(1, 200).Select(i => "ligne " + i).ToArray();
+			File.WriteAllLines(Path.Combine(rep, "3.txt"), l);
+			l[149] = "autre";
+			File.WriteAllLines(Path.Combine(rep, "4.txt"), l);
+			v.Volet1.Size = new Size(300, 200);
+			v.Show();
+			cf.Demarrer(Path.Combine(rep, "3.txt"), Path.Combine(rep, "4.txt"));
+			cf.NextDiff(1);
+			v.Volet1.Refresh();
+			Point p = v.Volet1.PointToScreen(v.Volet1.GetPositionFromCharIndex(v.Volet1.SelectionStart));
+			using (Bitmap b = new Bitmap(1, 1))
+			{
+				using (Graphics g = Graphics.FromImage(b))
+					g.CopyFromScreen(p.X + 150, p.Y + 3, 0, 0, new Size(1, 1));
+				Assert.Equal(Color.Yellow.ToArgb(), b.GetPixel(0, 0).ToArgb());
+			}
+			v.Close();
 		}
 
 		[Fact]
