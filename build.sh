@@ -7,6 +7,7 @@ dotnet build SpeedSearchCs.slnx -nologo -v q
 cp "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"/xunit.runner.console/2.9.3/tools/net472/xunit.* bin/
 # The tests keep their registry (trial, registration) in a home of their own.
 export HOME=$(mktemp -d) MONO_IOMAP=all MONO_REGISTRY_PATH=$PWD/bin/registry PATH=$PWD/stubs/bin:$PATH
+. stubs/imprimante.sh
 status=0
 xvfb-run -a mono bin/xunit.console.exe bin/SpeedSearchCs.Tests.dll -noshadow -xml "$HOME/tests.xml" || status=$?
 python3 - "$HOME/tests.xml" <<'PY'

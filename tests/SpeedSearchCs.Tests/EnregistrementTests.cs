@@ -93,7 +93,8 @@ namespace Speed_Search_Cs.Tests
 			foreach (string nom in new[] { "tbxNom", "tbxPrenom", "tbxEmail", "tbxAdresse", "tbxCP", "tbxVille", "tbxPays" })
 				f.Controls.Find(nom, true)[0].Text = "x";
 			((NumericUpDown)f.Controls.Find("numericUpDown1", true)[0]).Value = 2;
-			// A print controller of the test's own: no printer is needed.
+			// A print controller of the test's own: nothing goes to the printer (Mono's page settings
+			// still need one installed: build.sh sets up CUPS' PDF printer).
 			PrintDocument doc = (PrintDocument)typeof(FormBonCommande).GetField("printDocument1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 			doc.PrintController = new PreviewPrintController();
 			bool imprime = false;
