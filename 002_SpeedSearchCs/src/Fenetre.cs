@@ -669,7 +669,8 @@ namespace Speed_Search_Cs
 				ch = new byte[f.Length];
 
 				reader1.Read(ch,0,(int)f.Length);
-				RecupereLignes(Lines,cfcLines,System.Text.Encoding.Default.GetString(ch),(int)f.Length);
+				string Texte=System.Text.Encoding.Default.GetString(ch);
+				RecupereLignes(Lines,cfcLines,Texte,Texte.Length);
 
 				reader1.Close();
 				f.Close();

@@ -398,7 +398,7 @@ namespace Speed_Search_Cs
                 // covers.
                 comboBox1.SelectedIndex=0;
                 PremiereExec=false;
-                frmwait.Close();
+                frmwait.Dispose();
             }
         }
 

@@ -84,13 +84,14 @@ namespace Speed_Search_Cs.Tests
 		[Fact]
 		public void ComparaisonFichiers_LignesMarqueesEtDifferenceSuivante()
 		{
-			string rep = Outils.Dossier("1.txt=un\r\ndeux \r\ntrois\r\nquatre\r\n", "2.txt=un\r\ndeux\r\nTROIS\r\nquatre\r\ncinq\r\n");
+			string rep = Outils.Dossier("1.txt=un\r\ndeux \r\ntrois\r\nquatre é\r\n", "2.txt=un\r\ndeux\r\nTROIS\r\nquatre é\r\ncinq\r\n");
 			Volets v = new Volets();
 			CompareFichier cf = new CompareFichier(v.Volet1, v.Volet2);
 
 			cf.Demarrer(Path.Combine(rep, "1.txt"), Path.Combine(rep, "2.txt"));
 
-			// The trailing space of "deux " does not count by default; "cinq" is padded in pane 1.
+			// "quatre é" is read from UTF-8 as the program reads it. The trailing space of "deux "
+			// does not count by default; "cinq" is padded in pane 1.
 			Assert.Equal(new[] { 0, 0, 1, 0, 2 }, v.Volet1.StatutLigne.Cast<int>());
 			Assert.Equal(new[] { 0, 0, 1, 0, 1 }, v.Volet2.StatutLigne.Cast<int>());
 			Assert.Contains(" 2 " + Translations.GetText(Translations.DIFFERENCESTROUVEES), cf.MessageFin(DateTime.Now, DateTime.Now));
