@@ -250,10 +250,21 @@ namespace Speed_Search_Cs
 			// The same path is reported as not different without opening the file.
 			if (Nom1!=Nom2)
 			{
-				FileStream f = new FileStream(Nom1,FileMode.Open,FileAccess.Read);
+				FileStream f = null, f2 = null;
+				try
+				{
+					f = new FileStream(Nom1,FileMode.Open,FileAccess.Read);
+					f2 = new FileStream(Nom2,FileMode.Open,FileAccess.Read);
+				}
+				catch
+				{
+					// A file that cannot be read (locked, no read right) cannot be shown identical:
+					// the pair is reported as different and the scan goes on.
+					if (f!=null)
+						f.Close();
+					return true;
+				}
 				BinaryReader reader1 = new BinaryReader(f);
-
-				FileStream f2 = new FileStream(Nom2,FileMode.Open,FileAccess.Read);
 				BinaryReader reader2 = new BinaryReader(f2);
 
 				// Files under 1 MiB are compared in one block. Larger ones are read in 548576-byte

@@ -675,6 +675,9 @@ namespace Speed_Search_Cs
 			e.Graphics.DrawString(Translations.GetText(Translations.POSEZQUESTIONS),font1,Brushes.Black,left,top1+7*fontheigth);
 			e.Graphics.DrawString("client@obveno-soft.example "+Translations.GetText(Translations.POSEZQUESTIONS2),font1,Brushes.Black,left,top1+8*fontheigth);
 			e.Graphics.DrawString(Translations.GetText(Translations.SIGNATURE)+" :",font1,Brushes.Black,left+pageWidth/2,top1+11*fontheigth);
+			fontTitre.Dispose();
+			font1.Dispose();
+			font2.Dispose();
 		}
 	}
 }

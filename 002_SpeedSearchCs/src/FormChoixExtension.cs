@@ -284,15 +284,25 @@ namespace Speed_Search_Cs
         {
             if (File.Exists(NomFich))
             {
-                FileStream fs = new FileStream(NomFich, FileMode.Open, FileAccess.Read);
+                FileStream fs = null;
+                try
+                {
+                    fs = new FileStream(NomFich, FileMode.Open, FileAccess.Read);
 
-                // Create the reader for data.
-                BinaryReader r = new BinaryReader(fs);
-                if(r.ReadString()=="EXTCFG")
-                    comboBox1.Items.Add(r.ReadString());
+                    // Create the reader for data.
+                    BinaryReader r = new BinaryReader(fs);
+                    if(r.ReadString()=="EXTCFG")
+                        comboBox1.Items.Add(r.ReadString());
 
-                r.Close();
-                fs.Close();
+                    r.Close();
+                    fs.Close();
+                }
+                catch
+                {
+                    // A damaged or unreadable file offers no preset.
+                    if(fs != null)
+                        fs.Close();
+                }
             }
         }
         
@@ -309,7 +319,8 @@ namespace Speed_Search_Cs
                 
                 // Look for the specified file(s).
                 IntPtr handle = LibWrap.FindFirstFile(s, fd);
-                if(handle!=IntPtr.Zero)
+                // No *.dat file gives the invalid handle -1 and no entry.
+                if(handle!=(IntPtr)(-1))
                 {
                     LitFichierCfg(ConfigRep+fd.fileName);
                     while(LibWrap.FindNextFile(handle, fd)!=IntPtr.Zero)
@@ -421,25 +432,35 @@ namespace Speed_Search_Cs
 
             // ouvrir le fichier
             string NomFich=ConfigRep+comboBox1.Text+".dat";
-            // Open the file.
-            FileStream fs = new FileStream(NomFich, FileMode.Open, FileAccess.Read);
-           
-            // Create the reader for data.
-            BinaryReader r = new BinaryReader(fs);
-
-            if(r.ReadString()=="EXTCFG")
+            FileStream fs = null;
+            try
             {
-                // Read only to move past the name field to the count.
-                string NomConf=r.ReadString();
+                // Open the file.
+                fs = new FileStream(NomFich, FileMode.Open, FileAccess.Read);
+           
+                // Create the reader for data.
+                BinaryReader r = new BinaryReader(fs);
 
-                int taille=r.ReadInt32();
-                for(int i=0; i<taille; i++)
+                if(r.ReadString()=="EXTCFG")
                 {
-                    AjouteItem(r.ReadString(), r.ReadBoolean());
+                    // Read only to move past the name field to the count.
+                    string NomConf=r.ReadString();
+
+                    int taille=r.ReadInt32();
+                    for(int i=0; i<taille; i++)
+                    {
+                        AjouteItem(r.ReadString(), r.ReadBoolean());
+                    }
                 }
+                r.Close();
+                fs.Close();
             }
-            r.Close();
-            fs.Close();
+            catch
+            {
+                // A missing or damaged preset file: the list keeps what could be read.
+                if(fs != null)
+                    fs.Close();
+            }
         }
 
         private void AjouterBut_Click(object sender, System.EventArgs e)
@@ -477,21 +498,21 @@ namespace Speed_Search_Cs
         }
 
         /// <summary>
-        /// Delete removes the preset from the combo even if the file deletion throws, since errors
-        /// are swallowed.
+        /// Delete removes the selected preset from the combo even if the file deletion throws,
+        /// since errors are swallowed. The default entry (index 0) is no preset and stays.
         /// </summary>
         private void comboBox1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if(e.KeyCode==Keys.Delete && comboBox1.SelectedIndex != -1)
+            if(e.KeyCode==Keys.Delete && comboBox1.SelectedIndex > 0)
             {
                 if(MessageBox.Show(Translations.GetText(Translations.EFFACERSAUVEGARDECONFIG)+
-                    " \"" + comboBox1.Text + "\"",
+                    " \"" + comboBox1.SelectedItem + "\"",
                     Translations.GetText(Translations.CONFIRMATION), MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     try
                     {
-                        File.Delete(ConfigRep+comboBox1.Text+".dat");
+                        File.Delete(ConfigRep+comboBox1.SelectedItem+".dat");
                     }
                     catch
                     {

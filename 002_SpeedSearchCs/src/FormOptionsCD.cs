@@ -315,10 +315,13 @@ namespace Speed_Search_Cs {
     }
 
     private void DefautBut_Click(object sender, System.EventArgs e) {
-      // Opt changes immediately here, so Annuler afterwards does not restore the earlier values.
+      // The boxes show default options: the shared Opt changes only on OK, so Annuler keeps it.
+      Options Courant=Opt;
+      Opt=new Options();
       Opt.InitDefaut();
       Opt.InitDefautAffichage();
       this.InitOnglet();
+      Opt=Courant;
     }
 
     /// <summary>

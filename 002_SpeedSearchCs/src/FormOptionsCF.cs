@@ -192,10 +192,13 @@ namespace Speed_Search_Cs
 
 		private void DefautBut_Click(object sender, System.EventArgs e)
 		{
-			// Resets Opt itself rather than only the checkboxes, then reloads the boxes from it so
-			// they show the defaults.
+			// Loads the boxes from default options: Opt itself changes only on OK, so Cancel keeps
+			// the user's settings.
+			OptionsCF Courant=Opt;
+			Opt=new OptionsCF();
 			Opt.InitDefaut();
 			InitOnglet();
+			Opt=Courant;
 		}
 
 		private void AideBut_Click(object sender, System.EventArgs e)

@@ -425,19 +425,17 @@ namespace Speed_Search_Cs
 
 		private void OKBut_Click(object sender, System.EventArgs e)
 		{
-			// Opt.ListExtension is cleared or rebuilt here, before the date check. It keeps that
-			// change even when the dialog then stays open.
+			// Opt.ListExtension is rebuilt here, before the date check; an unticked filter clears it
+			// only once the whole entry is valid.
 			bool valide = true;
-			if (! ChBoxExtension.Checked)
-				Opt.ListExtension.Clear();
-			else if (! Opt.InitListExtension(ComBoxExtension.Text)) {
+			if (ChBoxExtension.Checked && ! Opt.InitListExtension(ComBoxExtension.Text)) {
 				// The dialog stays open. Both checks still run, so two warnings can appear in a row.
 				valide = false;
 				MessageBox.Show(Translations.GetText(Translations.FORMATLISTEEXTINCORRECT), 
 					Translations.GetText(Translations.IMPOSSIBLECONTINUER), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				ComBoxExtension.Focus();
 			}
-			else
+			else if (ChBoxExtension.Checked)
 				ComBoxExtension.Text = Opt.ChExtension;
 			if (ChBoxDateModif.Checked) {
 				// Equal dates pass; only a first date later than the second is refused.
@@ -452,6 +450,8 @@ namespace Speed_Search_Cs
 			// Opt is written back, and the dialog closed with OK, only for valid input. (OKBut
 			// carries no DialogResult: under Mono a button's own result closes the form at once.)
 			if (valide) {
+				if (! ChBoxExtension.Checked)
+					Opt.ListExtension.Clear();
 				Form1.AjouteTexteCombo(ComBoxExtension);
 				GetOnglet();
 				this.DialogResult = DialogResult.OK;
@@ -460,13 +460,16 @@ namespace Speed_Search_Cs
 		}
 
 		/// <summary>
-		/// InitDefaut changes the shared Opt at once, not on OK, so Cancel afterwards keeps the
-		/// defaults.
+		/// Loads the boxes from default options: the shared Opt changes only on OK, so Cancel
+		/// afterwards keeps the user's settings.
 		/// </summary>
 		private void DefautBut_Click(object sender, System.EventArgs e)
 		{
+			Options Courant = Opt;
+			Opt = new Options();
 			Opt.InitDefaut();
 			InitOnglet();
+			Opt = Courant;
 		}
 
 		private void ChoixExtBut_Click(object sender, System.EventArgs e)

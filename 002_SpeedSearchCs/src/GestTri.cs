@@ -37,6 +37,10 @@ namespace Speed_Search_Cs
 		Bitmap BmpVide;
 		Bitmap BmpAsc;
 		Bitmap BmpDesc;
+		// Their native handles, made once and handed to every header.
+		int HbmVide;
+		int HbmAsc;
+		int HbmDesc;
 
 		/// <summary>
 		/// Values passed as NumLv to Execute to pick which list and which flag array are used.
@@ -176,12 +180,12 @@ namespace Speed_Search_Cs
 
 				hitem.pszText = L.Columns[i].Text;
 				if(i != ind)
-					hitem.hbm = (int) BmpVide.GetHbitmap();
+					hitem.hbm = HbmVide;
 				else
 					if(asc)
-						hitem.hbm = (int) BmpAsc.GetHbitmap();
+						hitem.hbm = HbmAsc;
 					else
-						hitem.hbm = (int) BmpDesc.GetHbitmap();
+						hitem.hbm = HbmDesc;
 				SendMessage(GetDlgItem(L.Handle,0),HDM_SETITEM,(uint)i,hitem);
 			}
 		}
@@ -212,6 +216,7 @@ namespace Speed_Search_Cs
 										 new Point(Centre+8,8),new Point(Centre,8)}; 
 			BmpG.DrawPolygon(penEllipse,S);
 			BmpG.FillPolygon(brushEllipse,S);
+			BmpG.Dispose();
 
 			BmpDesc = new Bitmap(BmpVide,13,13);
 			BmpG = Graphics.FromImage(BmpDesc);
@@ -219,7 +224,13 @@ namespace Speed_Search_Cs
 										  new Point(Centre+8,4),new Point(Centre,4)}; 
 			BmpG.DrawPolygon(penEllipse,S2);
 			BmpG.FillPolygon(brushEllipse,S2);
- 
+			BmpG.Dispose();
+			penEllipse.Dispose();
+			brushEllipse.Dispose();
+
+			HbmVide = (int) BmpVide.GetHbitmap();
+			HbmAsc = (int) BmpAsc.GetHbitmap();
+			HbmDesc = (int) BmpDesc.GetHbitmap();
 		}
 	}
 

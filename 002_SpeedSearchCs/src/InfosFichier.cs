@@ -70,11 +70,11 @@ namespace Speed_Search_Cs
 			return Convert.ToInt32(FI.Length);
 		}
 	
-		public static string TailleToString(uint Taille)
+		public static string TailleToString(ulong Taille)
 		{
 			// Rounds down to whole kilobytes with a minimum of 1, so 0 and 1500 give 1 and 5000
 			// gives 4.
-			uint T = Taille/1024;
+			ulong T = Taille/1024;
 			if(T == 0)
 				T = 1;
 			return T.ToString()+" "+ Translations.GetText(Translations.KO);

@@ -91,9 +91,9 @@ namespace Speed_Search_Cs
 			OptionsAffichage[FICHEGAL] = false;
 		}
 
-		public bool TestTaille(uint TailleFich)
+		public bool TestTaille(ulong TailleFich)
 		{
-			uint coef;
+			ulong coef;
 			coef = Taille;
 			// Taille is in the unit given by UniteTaille, e.g. 5 with UNITEKO gives 5120 bytes;
 			// octets are left unscaled.

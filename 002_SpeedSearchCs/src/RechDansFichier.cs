@@ -78,7 +78,8 @@ namespace Speed_Search_Cs
 			string cRep = Rep + "*.*";
 			IntPtr fHandle = LibWrap.FindFirstFile(cRep,ffd);
 
-			if(fHandle != IntPtr.Zero)
+			// A folder that cannot be listed gives the invalid handle -1 and no entry.
+			if(fHandle != (IntPtr)(-1))
 			{
 				TraiteFichier(ffd,Rep);
 
@@ -116,8 +117,7 @@ namespace Speed_Search_Cs
 						
 						if(Opt.OptionsFiltre[Opt.TAILLE])
 						{
-							// Only nFileSizeLow is used, so sizes are taken modulo 4 GiB.
-							Ok = Opt.TestTaille((uint)ffd.nFileSizeLow);
+							Ok = Opt.TestTaille(((ulong)(uint)ffd.nFileSizeHigh << 32) + (uint)ffd.nFileSizeLow);
 						}
 
 						if(Ok && Opt.OptionsFiltre[Opt.DATEMODIF])
@@ -181,6 +181,11 @@ namespace Speed_Search_Cs
 					Positions.Add(PosDep-ChNonFini);
 					NbrTrouve++;
 				}
+				else
+				{
+					// The continuation failed: this buffer is scanned from its first byte.
+					DepBoucle = 0;
+				}
 				ChNonFini = 0;
 			}
 
@@ -213,6 +218,9 @@ namespace Speed_Search_Cs
 						{
 							Positions.Add(PosDep+i);
 							NbrTrouve++;
+							// The scan goes on after the match, so matches never overlap: the
+							// replacement copies the gaps between them.
+							i += Ch.Length-1;
 						}
 					}
 				}
@@ -259,7 +267,17 @@ namespace Speed_Search_Cs
 
 			Positions.Clear();
 			
-			FileStream infile = new FileStream(NomFich, FileMode.Open, FileAccess.Read);
+			FileStream infile;
+			try
+			{
+				infile = new FileStream(NomFich, FileMode.Open, FileAccess.Read);
+			}
+			catch
+			{
+				// A file that cannot be opened (locked, no read right) is skipped, as CompteChaine
+				// skips a block it cannot read.
+				return 0;
+			}
 			BinaryReader r = new BinaryReader(infile);
 
 			// Files under 1048576 bytes are read in one buffer. Larger files are read in chunks of
@@ -331,7 +349,7 @@ namespace Speed_Search_Cs
 			l.SubItems.Add(nbtrouve.ToString());
 			l.SubItems.Add(Rep.Substring(0,Rep.Length-1));
 			
-			Size = InfosFichier.TailleToString((uint)ffd.nFileSizeLow);
+			Size = InfosFichier.TailleToString(((ulong)(uint)ffd.nFileSizeHigh << 32) + (uint)ffd.nFileSizeLow);
 			l.SubItems.Add(Size);
 			l.SubItems.Add(Ext);
 			l.SubItems.Add(InfosFichier.FileTimeToString(ffd.lastWriteTime));
@@ -442,7 +460,8 @@ namespace Speed_Search_Cs
 					// LgTextRech bytes only when the CUR column is 1.
 					PosDebBuff = (int)(rch.Positions[i]) - ((int)(rch.Positions[i-1])+LgTextRech*Pos[Action,CUR]);
 				}
-				// A negative gap, from overlapping matches, throws when the array is created.
+				// Matches never overlap (ChercheChaine goes on after each), so the gap is never
+				// negative.
 				byte[]	Buff = new byte[PosDebBuff];
 				
 				// Recopier au début au fichier du buffer du texte avant la chaine recherchée:
@@ -504,11 +523,12 @@ namespace Speed_Search_Cs
 									   { 1,  1, 1 } };
 
 			bool	Rep = true;
+			FileStream infile = null;
 			
 			try
 			{
 
-				FileStream infile = new FileStream(rch.NomFich, FileMode.Open, FileAccess.ReadWrite);
+				infile = new FileStream(rch.NomFich, FileMode.Open, FileAccess.ReadWrite);
 				BinaryWriter w = new BinaryWriter(infile);
 				BinaryReader r = new BinaryReader(infile);
 			
@@ -544,6 +564,8 @@ namespace Speed_Search_Cs
 			catch
 			{
 				Rep = false;
+				if(infile != null)
+					infile.Close();
 				MessageBox.Show(Translations.GetText(Translations.LEFICHIER) + " " + rch.NomFich + " " + Translations.GetText(Translations.PROTEGEECRITUREDEJAUTILISE),Translations.GetText(Translations.IMPOSSIBLEMODIFIER),MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 			

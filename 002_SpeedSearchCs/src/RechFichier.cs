@@ -38,7 +38,8 @@ namespace Speed_Search_Cs
 			
 			IntPtr fHandle = LibWrap.FindFirstFile(cRep,ffd);
 
-			if(fHandle != IntPtr.Zero)
+			// A folder that cannot be listed gives the invalid handle -1 and no entry.
+			if(fHandle != (IntPtr)(-1))
 			{
 				CompareNom(ffd,Rep,Nom);
 
@@ -99,7 +100,7 @@ namespace Speed_Search_Cs
 			}
 			else
 			{
-				l.SubItems.Add(InfosFichier.TailleToString((uint)ffd.nFileSizeLow));
+				l.SubItems.Add(InfosFichier.TailleToString(((ulong)(uint)ffd.nFileSizeHigh << 32) + (uint)ffd.nFileSizeLow));
 			}
 			l.SubItems.Add(Ext);
 			l.SubItems.Add(InfosFichier.FileTimeToString(ffd.lastWriteTime));
@@ -131,18 +132,23 @@ namespace Speed_Search_Cs
 				}
 
 				IndicePartiel = 1;
+				Recherche = ListBatch[0].ToString().Length;
 			}
 
 			if(Trouve)
 			{
 				for(int i = IndicePartiel;i < ListBatch.Count && Trouve != false;i++)
 				{
-					// Recherche is not moved past the match found, so two equal adjacent pieces
-					// can both match the same occurrence.
+					// Recherche is moved past the match found, so each piece needs an occurrence of
+					// its own.
 					Recherche = ch.IndexOf(ListBatch[i].ToString(),Recherche);
 					if(Recherche == -1)
 					{
 						Trouve = false;
+					}
+					else
+					{
+						Recherche += ListBatch[i].ToString().Length;
 					}
 				}
 			}
@@ -191,7 +197,7 @@ namespace Speed_Search_Cs
 				// Folders skip the size filter but still go through the date filter.
 				if(!EstDossier && Opt.OptionsFiltre[Opt.TAILLE])
 				{
-					Ok = Opt.TestTaille((uint)ffd.nFileSizeLow);
+					Ok = Opt.TestTaille(((ulong)(uint)ffd.nFileSizeHigh << 32) + (uint)ffd.nFileSizeLow);
 				}
 				if(Ok && Opt.OptionsFiltre[Opt.DATEMODIF])
 				{	                                   

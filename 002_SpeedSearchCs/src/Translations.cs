@@ -402,7 +402,7 @@ namespace Speed_Search_Cs
 			//LEFICHIER
 			{"Le fichier","The file"},
 			//UNIQUEMENTDOSSIER
-			{"Uniquement dans le dossier","Only in file"},
+			{"Uniquement dans le dossier","Only in directory"},
 			//FICHIERSDIFFERENTS
 			{"Les fichiers sont différents","Files are different"},
 			//FICHIERSIDENTIQUES

@@ -106,6 +106,14 @@ namespace Speed_Search_Cs.Tests
 			cf.Demarrer(Path.Combine(rep, "1.txt"), Path.Combine(rep, "2.txt"));
 			Assert.Equal(new[] { 0, 1, 1, 0, 2 }, v.Volet1.StatutLigne.Cast<int>());
 
+			// The options dialog's Default shows the defaults; Cancel keeps the options as they were.
+			FormOptionsCF fo = new FormOptionsCF(cf.Opt);
+			fo.Show();
+			((Button)fo.Controls.Find("DefautBut", true)[0]).PerformClick();
+			Assert.False(((CheckBox)fo.Controls.Find("ChBoxEspaceFin", true)[0]).Checked);
+			fo.Close();
+			Assert.True(cf.Opt.Recherche[1]);
+
 			// Scrolled down a long file, the band is painted where the box draws the changed line.
 			string[] l = Enumerable.Range(1, 200).Select(i => "ligne " + i).ToArray();
 			File.WriteAllLines(Path.Combine(rep, "3.txt"), l);

@@ -71,6 +71,15 @@ namespace Speed_Search_Cs.Tests
 				w.Write("*.log"); w.Write(false);
 				w.Write("*.md"); w.Write(true);
 			}
+			// The same preset cut inside its second extension, and an empty file: neither keeps the
+			// chooser from opening.
+			using (BinaryWriter w = new BinaryWriter(File.Create(Path.Combine(config, "coupe" + nom + ".dat"))))
+			{
+				w.Write("EXTCFG"); w.Write("coupe" + nom); w.Write(3);
+				w.Write("*.txt"); w.Write(true);
+				w.Write((byte)5); w.Write('*');
+			}
+			File.WriteAllBytes(Path.Combine(config, "vide" + nom + ".dat"), new byte[0]);
 			FormChoixExtension f = new FormChoixExtension(new Outils().Icones);
 			f.Show();
 			ListView liste = (ListView)f.Controls.Find("listView1", true)[0];
@@ -81,8 +90,12 @@ namespace Speed_Search_Cs.Tests
 			Assert.Equal(3, liste.Items.Count);
 			f.AcceptButton.PerformClick();
 			Assert.Equal("*.txt ; *.md", f.Chaine);
+			// A damaged preset (cut short) gives what could be read.
+			combo.SelectedIndex = combo.Items.IndexOf("coupe" + nom);
+			Assert.Equal(new[] { "*.txt" }, liste.Items.Cast<ListViewItem>().Select(i => i.Text));
 			f.Close();
-			File.Delete(Path.Combine(config, nom + ".dat"));
+			foreach (string n in new[] { nom, "coupe" + nom, "vide" + nom })
+				File.Delete(Path.Combine(config, n + ".dat"));
 		}
 
 		[Fact]

@@ -70,6 +70,40 @@ namespace Speed_Search_Cs.Tests
 		}
 
 		[Fact]
+		public void RechercheFichiers_DossierIllisibleEtFichierDePlusDe4Go()
+		{
+			string rep = Outils.Dossier();
+			using (FileStream f = File.Create(Path.Combine(rep, "grand.iso")))
+				f.SetLength((4L << 30) + (1 << 20));
+			Outils o = new Outils();
+			RechFichier rf = new RechFichier(o.Liste, o.Statut, o.Icones);
+
+			rf.Demarrer(rep, "grand");
+			Assert.Equal("4195328 " + Translations.GetText(Translations.KO), o.Liste.Items[0].SubItems[2].Text);
+
+			// A folder that cannot be listed gives no entry.
+			rf.Demarrer(Path.Combine(rep, "absent"), "");
+			Assert.Empty(o.Liste.Items);
+		}
+
+		[Fact]
+		public void RechercheDansFichiers_OccurrencesQuiSeChevauchentEtFichierVerrouille()
+		{
+			string rep = Outils.Dossier("a.txt=aaaaa!", "verrou.txt=aa");
+			Outils o = new Outils();
+			RechDansFichier rdf = new RechDansFichier(o.Liste, o.Statut, o.Icones);
+			rdf.Opt.OptionsRecherche[rdf.Opt.CONFIRM] = false;
+
+			// A file locked by another program is passed over; the others are still searched.
+			using (new FileStream(Path.Combine(rep, "verrou.txt"), FileMode.Open, FileAccess.Read, FileShare.None))
+				rdf.Demarrer(rep, new[] { "aa" }, new[] { "b" }, rdf.REMPLACE);
+
+			Assert.Equal(new[] { "a.txt" }, Noms(o.Liste));
+			Assert.Equal("2", o.Liste.Items[0].SubItems[1].Text);
+			Assert.Equal("bba!", File.ReadAllText(Path.Combine(rep, "a.txt")));
+		}
+
+		[Fact]
 		public void RechercheDansFichiers_TexteCoupeEntreDeuxBlocs()
 		{
 			// Past 1 MiB a file is read in blocks of 548576 bytes: a match astride two blocks counts.
