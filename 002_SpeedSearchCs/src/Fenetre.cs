@@ -190,16 +190,16 @@ namespace Speed_Search_Cs
 						}
 						else
 						{
-							int taille2=InfosFichier.GetTailleFich(nomcomplet2);
+							long taille2=InfosFichier.GetTailleFich(nomcomplet2);
 							// Differing sizes mark the files as different without reading their
 							// content.
-							if (ffd.nFileSizeLow!=taille2)		// Si les 2 fichiers nont pas la meme taille
+							if ((((long)(uint)ffd.nFileSizeHigh<<32)+(uint)ffd.nFileSizeLow)!=taille2)		// Si les 2 fichiers nont pas la meme taille
 							{
 								AfficheResultat(ffd,Rep1,Rep2,Opt.FICHDIFF,false);
 							}
 							else
 							{
-								if (FichierDifferent(nomcomplet1,nomcomplet2,ffd.nFileSizeLow))
+								if (FichierDifferent(nomcomplet1,nomcomplet2,taille2))
 								{
 									AfficheResultat(ffd,Rep1,Rep2,Opt.FICHDIFF,false);	// Si fichiers sont differents
 								}
@@ -243,7 +243,7 @@ namespace Speed_Search_Cs
 			}
 		}
 
-		private bool FichierDifferent(string Nom1,string Nom2,int Taille) // Retourne true si contenu de nom1 // de nom2
+		private bool FichierDifferent(string Nom1,string Nom2,long Taille) // Retourne true si contenu de nom1 // de nom2
 		{
 			bool test=false;
 			
@@ -272,19 +272,19 @@ namespace Speed_Search_Cs
 				// chunks (1,645,728 bytes), then a remainder of 354,272.
 				if (Taille<1048576)	// 1Mo
 				{
-					test=CompareChaine(reader1,reader2,Taille);
+					test=CompareChaine(reader1,reader2,(int)Taille);
 				}
 				else
 				{
 					int lenLect=548576;
-					int Parcours=Taille/lenLect;
-					for(int i=0;i<Parcours && !test && !Stop;i++)
+					long Parcours=Taille/lenLect;
+					for(long i=0;i<Parcours && !test && !Stop;i++)
 					{
 						test=CompareChaine(reader1,reader2,lenLect);
 						Application.DoEvents();
 					}
 					if (!test)
-						test=CompareChaine(reader1,reader2,Taille-(Parcours*lenLect));
+						test=CompareChaine(reader1,reader2,(int)(Taille-(Parcours*lenLect)));
 
 				}
 				reader1.Close();

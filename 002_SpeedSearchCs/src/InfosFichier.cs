@@ -63,11 +63,10 @@ namespace Speed_Search_Cs
 			return Rep;
 		}
 
-		public static int GetTailleFich(string Nom)
+		public static long GetTailleFich(string Nom)
 		{
 			FileInfo FI = new FileInfo(Nom);
-			// Files of 2 GB or more make Convert.ToInt32 throw OverflowException.
-			return Convert.ToInt32(FI.Length);
+			return FI.Length;
 		}
 	
 		public static string TailleToString(ulong Taille)

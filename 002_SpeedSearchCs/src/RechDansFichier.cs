@@ -232,10 +232,10 @@ namespace Speed_Search_Cs
 		private int CompteChaine(BinaryReader r,int Taille,int PosDep)
 		{
 			int NbrTrouve = 0;
-			// Lecture du Buffer
-			byte[] Buff = new byte[Taille];
 			try
 			{
+				// Lecture du Buffer (a size past 2 GB, negative here, throws and gives no match)
+				byte[] Buff = new byte[Taille];
 				r.Read(Buff,0,Taille);
 			
 				// The case folding applies to the buffer only; Demarrer lowers TextRech by the

@@ -33,6 +33,14 @@ namespace Speed_Search_Cs.Tests
 			cd.Opt.OptionsAffichage[cd.Opt.FICHEGAL] = true;
 			cd.Demarrer(rep1, rep2);
 			Assert.Contains(o.Liste.Items.Cast<ListViewItem>(), i => i.Text == "egal.txt" && cd.ItemStatut(i.Index) == cd.Opt.FICHEGAL);
+
+			// Files past 2 GB are compared by their whole size.
+			using (FileStream f = File.Create(Path.Combine(rep1, "grand.iso")))
+				f.SetLength(3L << 30);
+			using (FileStream f = File.Create(Path.Combine(rep2, "grand.iso")))
+				f.SetLength((3L << 30) + (4L << 30));
+			cd.Demarrer(rep1, rep2);
+			Assert.Contains(o.Liste.Items.Cast<ListViewItem>(), i => i.Text == "grand.iso" && cd.ItemStatut(i.Index) == cd.Opt.FICHDIFF);
 		}
 
 		static DiffFich[] Blocs(CompFichCalc c)

@@ -87,14 +87,17 @@ namespace Speed_Search_Cs.Tests
 		}
 
 		[Fact]
-		public void RechercheDansFichiers_OccurrencesQuiSeChevauchentEtFichierVerrouille()
+		public void RechercheDansFichiers_OccurrencesQuiSeChevauchentFichiersVerrouilleEtDe3Go()
 		{
 			string rep = Outils.Dossier("a.txt=aaaaa!", "verrou.txt=aa");
+			using (FileStream f = File.Create(Path.Combine(rep, "grand.iso")))
+				f.SetLength(3L << 30);
 			Outils o = new Outils();
 			RechDansFichier rdf = new RechDansFichier(o.Liste, o.Statut, o.Icones);
 			rdf.Opt.OptionsRecherche[rdf.Opt.CONFIRM] = false;
 
-			// A file locked by another program is passed over; the others are still searched.
+			// A file locked by another program, or past 2 GB, is passed over; the others are still
+			// searched.
 			using (new FileStream(Path.Combine(rep, "verrou.txt"), FileMode.Open, FileAccess.Read, FileShare.None))
 				rdf.Demarrer(rep, new[] { "aa" }, new[] { "b" }, rdf.REMPLACE);
 
