@@ -193,7 +193,7 @@ namespace Speed_Search_Cs
 							long taille2=InfosFichier.GetTailleFich(nomcomplet2);
 							// Differing sizes mark the files as different without reading their
 							// content.
-							if ((((long)(uint)ffd.nFileSizeHigh<<32)+(uint)ffd.nFileSizeLow)!=taille2)		// Si les 2 fichiers nont pas la meme taille
+							if (InfosFichier.TailleFich(ffd)!=taille2)		// Si les 2 fichiers nont pas la meme taille
 							{
 								AfficheResultat(ffd,Rep1,Rep2,Opt.FICHDIFF,false);
 							}

@@ -68,12 +68,20 @@ namespace Speed_Search_Cs
 			FileInfo FI = new FileInfo(Nom);
 			return FI.Length;
 		}
+
+		/// <summary>
+		/// The whole size of a found file, from its high and low words.
+		/// </summary>
+		public static long TailleFich(FindData ffd)
+		{
+			return ((long)(uint)ffd.nFileSizeHigh << 32) + (uint)ffd.nFileSizeLow;
+		}
 	
-		public static string TailleToString(ulong Taille)
+		public static string TailleToString(long Taille)
 		{
 			// Rounds down to whole kilobytes with a minimum of 1, so 0 and 1500 give 1 and 5000
 			// gives 4.
-			ulong T = Taille/1024;
+			long T = Taille/1024;
 			if(T == 0)
 				T = 1;
 			return T.ToString()+" "+ Translations.GetText(Translations.KO);

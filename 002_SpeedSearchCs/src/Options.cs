@@ -91,9 +91,9 @@ namespace Speed_Search_Cs
 			OptionsAffichage[FICHEGAL] = false;
 		}
 
-		public bool TestTaille(ulong TailleFich)
+		public bool TestTaille(long TailleFich)
 		{
-			ulong coef;
+			long coef;
 			coef = Taille;
 			// Taille is in the unit given by UniteTaille, e.g. 5 with UNITEKO gives 5120 bytes;
 			// octets are left unscaled.

@@ -117,7 +117,7 @@ namespace Speed_Search_Cs
 						
 						if(Opt.OptionsFiltre[Opt.TAILLE])
 						{
-							Ok = Opt.TestTaille(((ulong)(uint)ffd.nFileSizeHigh << 32) + (uint)ffd.nFileSizeLow);
+							Ok = Opt.TestTaille(InfosFichier.TailleFich(ffd));
 						}
 
 						if(Ok && Opt.OptionsFiltre[Opt.DATEMODIF])
@@ -349,7 +349,7 @@ namespace Speed_Search_Cs
 			l.SubItems.Add(nbtrouve.ToString());
 			l.SubItems.Add(Rep.Substring(0,Rep.Length-1));
 			
-			Size = InfosFichier.TailleToString(((ulong)(uint)ffd.nFileSizeHigh << 32) + (uint)ffd.nFileSizeLow);
+			Size = InfosFichier.TailleToString(InfosFichier.TailleFich(ffd));
 			l.SubItems.Add(Size);
 			l.SubItems.Add(Ext);
 			l.SubItems.Add(InfosFichier.FileTimeToString(ffd.lastWriteTime));

@@ -100,7 +100,7 @@ namespace Speed_Search_Cs
 			}
 			else
 			{
-				l.SubItems.Add(InfosFichier.TailleToString(((ulong)(uint)ffd.nFileSizeHigh << 32) + (uint)ffd.nFileSizeLow));
+				l.SubItems.Add(InfosFichier.TailleToString(InfosFichier.TailleFich(ffd)));
 			}
 			l.SubItems.Add(Ext);
 			l.SubItems.Add(InfosFichier.FileTimeToString(ffd.lastWriteTime));
@@ -197,7 +197,7 @@ namespace Speed_Search_Cs
 				// Folders skip the size filter but still go through the date filter.
 				if(!EstDossier && Opt.OptionsFiltre[Opt.TAILLE])
 				{
-					Ok = Opt.TestTaille(((ulong)(uint)ffd.nFileSizeHigh << 32) + (uint)ffd.nFileSizeLow);
+					Ok = Opt.TestTaille(InfosFichier.TailleFich(ffd));
 				}
 				if(Ok && Opt.OptionsFiltre[Opt.DATEMODIF])
 				{	                                   
